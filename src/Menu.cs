@@ -34,7 +34,7 @@ public class Menu : MonoBehaviour
     }
 
     /// <summary>
-    /// Stops the menu music and plays the start clips; it changes no scene itself.
+    /// Stops the menu music and plays the start clips when sound is on, then loads level "1".
     /// </summary>
     public void playnow()
     {
@@ -44,6 +44,7 @@ public class Menu : MonoBehaviour
             this.StartGame.Play();
             this.StartPlay.Stop();
         }
+        Application.LoadLevel("1");
     }
 
     public void more()

@@ -1,0 +1,240 @@
+/*
+ * The game's scenes, built in code the way the scene files lay them out: "Menu", and the levels
+ * "1", "2" and "3", which share one layout. Sprites and materials are blank placeholders with names.
+ */
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes
+{
+    public static void Register()
+    {
+        Engine.Scenes["Menu"] = Menu;
+        Engine.Scenes["1"] = () => Level("2");
+        Engine.Scenes["2"] = () => Level("3");
+        Engine.Scenes["3"] = () => Level("Menu");
+    }
+
+    static GameObject Make(string name, Vector3 position = default, GameObject parent = null, string tag = "Untagged", bool active = true)
+    {
+        var g = new GameObject(name) { tag = tag };
+        g.transform.position = position;
+        g.transform.parent = parent?.transform;
+        g.SetActive(active);
+        return g;
+    }
+
+    static T Add<T>(GameObject g) where T : Component, new() => g.AddComponent<T>();
+
+    static AudioSource Sound(string name) => Add<AudioSource>(Make(name));
+
+    static Sprite Sprite(string name) => new Sprite { name = name };
+
+    static Button Button(string name, GameObject parent)
+    {
+        var b = Add<Button>(Make(name, default, parent));
+        Add<Image>(b.gameObject);
+        return b;
+    }
+
+    static void Menu()
+    {
+        Add<GameControl>(Make("GameControl"));
+        var menu = Add<Menu>(Make("Menu"));
+        var click1 = Sound("Click1");
+        var startPlay = Sound("StartPlay");
+        menu.Click1 = click1;
+        menu.StartPlay = startPlay;
+        menu.StartGame = Sound("StartGame");
+        menu.Click2 = Sound("Click2");
+        menu.PlayB = Button("Play", null).gameObject;
+        var sound = Button("Sound", null);
+        sound.gameObject.SetActive(false);
+        var soundManeger = Add<SoundManeger>(sound.gameObject);
+        soundManeger.SoundOn = Sprite("SoundOn");
+        soundManeger.SoundOff = Sprite("SoundOff");
+        soundManeger.Click1 = click1;
+        soundManeger.StartPlay = startPlay;
+        sound.GetComponent<Image>().sprite = soundManeger.SoundOn;
+        menu.SoundStat = sound.gameObject;
+        menu.MenuHighestScore = Add<Text>(Make("MenuHighestScore")).transform;
+        menu.SpacePoints = Make("SpacePoints", active: false);
+        menu.PlayB.GetComponent<Button>().onClick.AddListener(menu.playnow);
+        Button("More", null).onClick.AddListener(menu.more);
+        Button("Options", null).onClick.AddListener(menu.options);
+        sound.onClick.AddListener(soundManeger.SoundState);
+    }
+
+    static void Level(string next)
+    {
+        var camera = Make("MainCamera", tag: "MainCamera");
+        Add<Camera>(camera);
+        var shoot = Add<ShootBall>(camera);
+        shoot.CameraDist = camera;
+        shoot.CameraRigid = Add<Rigidbody>(camera);
+        shoot.MainCamerabox = Add<BoxCollider>(camera);
+        var speed = Add<SpeedMovingControler>(camera);
+        speed.IncreaseSpeed = 30;
+        speed.DecreaseSpeed = 10;
+        speed.MainCamerabox = shoot.MainCamerabox;
+
+        shoot.Score = Make("Score");
+        shoot.DistChecker = Add<Text>(Make("Distance", default, shoot.Score)).transform;
+        shoot.BallChecker = Add<Text>(Make("Balls", default, shoot.Score)).transform;
+        shoot.Ball2x = Add<Image>(Make("Ball2x", default, shoot.Score)).transform;
+        shoot.CurrentScore = Add<Text>(Make("CurrentScore", default, shoot.Score)).transform;
+        shoot.HighScore = Add<Text>(Make("HighScore", default, shoot.Score)).transform;
+        shoot.BallsThrown = Add<Text>(Make("BallsThrown", default, shoot.Score)).transform;
+        shoot.ObjectsBrocken = Add<Text>(Make("ObjectsBrocken", default, shoot.Score)).transform;
+        shoot.outofballs = Make("outofballs", active: false);
+        shoot.PauseGamingButton = Make("PauseGamingButton");
+        shoot.PauseGaming = Button("PauseGaming", shoot.PauseGamingButton);
+        shoot.PauseGame = Make("PauseGame", active: false);
+        shoot.GameMenu = Button("GameMenu", shoot.PauseGame);
+        shoot.GameRestart = Button("GameRestart", shoot.PauseGame);
+        shoot.GameResume = Button("GameResume", shoot.PauseGame);
+        shoot.PauseGame2 = Make("PauseGame2", active: false);
+        shoot.GameMenu2 = Button("GameMenu2", shoot.PauseGame2);
+        shoot.GameRestart2 = Button("GameRestart2", shoot.PauseGame2);
+        shoot.levelDone = Make("levelDone", active: false);
+        shoot.GameMenu3 = Button("GameMenu3", shoot.levelDone);
+
+        shoot.LoseBall = Sound("LoseBall");
+        shoot.ShootBall1 = Sound("ShootBall1");
+        shoot.ShootBall2 = Sound("ShootBall2");
+        shoot.GameOver = Sound("GameOver");
+        shoot.Click1 = Sound("Click1");
+        shoot.Click2 = Sound("Click2");
+        shoot.levelfinsihed = Sound("levelfinsihed");
+        shoot.GameMusic = Sound("GameMusic");
+
+        var detecter = Engine.Prefab(Make("SphereDetecter", tag: "sphere"));
+        Add<SphereCollider>(detecter);
+        Add<Destroyerall>(detecter).DieTime = 0.5f;
+        shoot.ball = Engine.Prefab(Make("ball", tag: "ball"));
+        Add<Rigidbody>(shoot.ball);
+        var ball = Add<ballDestroyer>(shoot.ball);
+        ball.TimeDestroy = 3;
+        ball.SphereDetecter = detecter;
+        ball.BallCollider = Add<SphereCollider>(shoot.ball);
+        var loseBalls = new List<GameObject>();
+        for (var i = 1; i <= 6; i++)
+        {
+            var lose = Engine.Prefab(Make("loseball" + i));
+            Add<Rigidbody>(lose);
+            Add<LoseBallDestroyer>(lose).TimeDestroy = 2;
+            loseBalls.Add(lose);
+        }
+        shoot.ball1 = loseBalls[0];
+        shoot.ball2 = loseBalls[1];
+        shoot.ball3 = loseBalls[2];
+        shoot.ball4 = loseBalls[3];
+        shoot.ball5 = loseBalls[4];
+        shoot.ball6 = loseBalls[5];
+
+        var smash = new[] { Sound("Smash1"), Sound("Smash2"), Sound("Smash3"), Sound("Smash4") };
+        var upgrade = Sound("UpgradePower");
+        var holders = Make("Holders");
+
+        var pyramid = Make("Pyramid", new Vector3(0, 0, 40), tag: "Pyramid");
+        Add<BoxCollider>(pyramid);
+        var pyramids = Add<Pyramids>(pyramid);
+        pyramids.PyramidPos = Make("PyramidPos", new Vector3(0, 2, 40));
+        pyramids.SmashedPyramid = Engine.Prefab(Make("SmashedPyramid"));
+        var smashNow = Add<BoxCollider>(pyramids.SmashedPyramid);
+        smashNow.enabled = false;
+        Add<SmashPyramidScript>(pyramids.SmashedPyramid).SmashNow = smashNow;
+        pyramids.EarnBallSprite2 = Make("EarnBall2", active: false);
+        pyramids.EarnBallSprite3 = Make("EarnBall3", active: false);
+        pyramids.Holders = holders;
+        (pyramids.Smash1, pyramids.Smash2, pyramids.Smash3, pyramids.Smash4, pyramids.UpgradePower) = (smash[0], smash[1], smash[2], smash[3], upgrade);
+
+        var tallBar = Engine.Prefab(Make("SmashTallBar"));
+        var leftRight = Make("LeftRightBar", new Vector3(0, 0, 60));
+        Add<BoxCollider>(leftRight);
+        var move = Add<LeftRightMove>(leftRight);
+        move.rb = Add<Rigidbody>(leftRight);
+        (move.V1, move.V2, move.SmashTallBar, move.holders) = (-3, 3, tallBar, holders);
+        (move.Smash1, move.Smash2, move.Smash3, move.Smash4, move.UpgradePower) = (smash[0], smash[1], smash[2], smash[3], upgrade);
+
+        var upDown = Make("UpDownBar", new Vector3(0, 2, 80));
+        Add<BoxCollider>(upDown);
+        var lift = Add<UpDownMove>(upDown);
+        lift.rb = Add<Rigidbody>(upDown);
+        (lift.V1, lift.V2, lift.Vbar, lift.Holders) = (0, 4, Engine.Prefab(Make("Vbar")), holders);
+
+        var bar = Make("TallBar", new Vector3(0, 0, 100));
+        Add<BoxCollider>(bar);
+        var broken = Add<test>(bar);
+        (broken.InstantiateChanger, broken.SmashTallBar, broken.round) = (2, tallBar, Make("Round", new Vector3(0, 1, 100)));
+        (broken.Smash1, broken.Smash2, broken.Smash3, broken.Smash4) = (smash[0], smash[1], smash[2], smash[3]);
+
+        Add<BoxCollider>(Make("Box", new Vector3(2, 0, 120), tag: "Box"));
+        var smashBar = Make("SmashBar", new Vector3(0, 0, 130));
+        Add<BoxCollider>(smashBar);
+        var smashBox = Add<Rigidbody>(Make("SmashBox", new Vector3(0, 1, 130)));
+        smashBox.constraints = RigidbodyConstraints.FreezePositionZ;
+        Add<SmashBar>(smashBar).SmashBox = smashBox;
+
+        var checkPoint = Make("CheckPoint", new Vector3(0, 0, 150));
+        Add<BoxCollider>(checkPoint);
+        var check = Add<CheckPoints>(checkPoint);
+        check.door1 = Door("Door1", "door1", -1);
+        check.door2 = Door("Door2", "door2", 1);
+        check.CheckDone = Make("CheckDone", active: false);
+        check.CheckProgress = Make("CheckProgress", new Vector3(0, 3, 150), tag: "CheckProgress");
+        Add<BoxCollider>(check.CheckProgress);
+        check.CheckedSound = Sound("CheckedSound");
+
+        var goNext = Make("GoNextLevel", new Vector3(0, 0, 200));
+        Add<Image>(goNext);
+        Add<BoxCollider>(goNext);
+        var nextLevel = Add<GoNextLevel>(goNext);
+        (nextLevel.Background, nextLevel.ChangeLvl) = (Sprite("Background"), next);
+        Add<BoxCollider>(Make("EndOfLevel", new Vector3(0, 0, 210), tag: "nextlevel"));
+
+        var rate = Add<Rate>(shoot.levelDone);
+        rate.LevelDone = shoot.levelDone;
+        rate.RatingNote = Make("RatingNote", active: false);
+        Button("RateLable", shoot.levelDone).onClick.AddListener(rate.RateLable);
+        Button("Rating", rate.RatingNote).onClick.AddListener(rate.Rating);
+        Button("Feedback", rate.RatingNote).onClick.AddListener(rate.Feedback);
+        Button("Back", rate.RatingNote).onClick.AddListener(rate.Back);
+
+        var pause = Button("Pause", null);
+        var pauser = Add<Pause>(pause.gameObject);
+        (pauser.PauseGame, pauser.newSprite, pauser.newSprite1) = (pause, Sprite("Paused"), Sprite("Running"));
+
+        Add<BoxCollider>(Make("Speeder", new Vector3(0, 0, 20), tag: "speeder"));
+        Add<BoxCollider>(Make("Slower", new Vector3(0, 0, 30), tag: "slower"));
+        var pivot = Add<PivotRotate01>(Make("Pivot", new Vector3(3, 0, 50)));
+        (pivot.HRotate, pivot.rot1, pivot.rot2) = (pivot.gameObject, 30, -30);
+        Add<Rotate>(Make("Spinner", new Vector3(-3, 0, 70)));
+        Add<trying>(Make("Orbiter", new Vector3(3, 0, 90))).Pivot = new Vector3(0, 0, 2);
+        var rectangle = Make("Rectangle", new Vector3(0, -2, 110));
+        var rise = Add<MoveUpDown>(rectangle);
+        (rise.CameraDistance, rise.Rectangle, rise.upf, rise.DistanceControler) = (camera, rectangle, Add<Rigidbody>(rectangle), 60);
+        var laser = Add<laserScript>(Make("Laser", new Vector3(0, 0, 140)));
+        (laser.startPoint, laser.endPoint) = (Make("LaserStart", new Vector3(-4, 1, 140)).transform, Make("LaserEnd", new Vector3(4, 1, 140)).transform);
+        Add<LineRenderer>(Make("Beam", new Vector3(0, 1, 140), laser.gameObject));
+        var glass = Make("Glass", new Vector3(0, 0, 160));
+        Add<Renderer>(glass).enabled = false;
+        Add<Visibilty>(glass).material = new Material { name = "Glass" };
+        glass.GetComponent<Visibilty>().ForMoments = Add<BoxCollider>(glass);
+        var glass2 = Make("Glass2", new Vector3(0, 0, 170));
+        Add<Renderer>(glass2).enabled = false;
+        Add<BoxCollider>(glass2);
+        Add<Visibilty2>(glass2).material = new Material { name = "Glass" };
+        Add<BoxCollider>(Make("Background", new Vector3(0, 0, 180), tag: "Background"));
+    }
+
+    static Rigidbody Door(string name, string tag, float x)
+    {
+        var door = Make(name, new Vector3(x, 0, 150), tag: tag);
+        Add<BoxCollider>(door);
+        var body = Add<Rigidbody>(door);
+        body.constraints = RigidbodyConstraints.FreezePositionZ;
+        return body;
+    }
+}
