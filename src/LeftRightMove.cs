@@ -58,7 +58,7 @@ public class LeftRightMove : MonoBehaviour
         if (GameControl.MutePlaySound == 0f)
         {
             // Picks one of the smash clips at random for each collision.
-            float num = (float)UnityEngine.Random.Range(1, 4);
+            float num = (float)UnityEngine.Random.Range(1, 5);
             if (num == 1f)
             {
                 this.Smash1.Play();

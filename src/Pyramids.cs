@@ -44,7 +44,7 @@ public class Pyramids : MonoBehaviour
             {
                 // The clip is chosen afresh in each block, so a hit with Ballcount 1 can play two
                 // different clips.
-                float num = (float)UnityEngine.Random.Range(1, 4);
+                float num = (float)UnityEngine.Random.Range(1, 5);
                 if (num == 1f)
                 {
                     this.Smash1.Play();
@@ -122,7 +122,7 @@ public class Pyramids : MonoBehaviour
             base.Invoke("HideSprite3", 1.5f);
             if (GameControl.MutePlaySound == 0f)
             {
-                float num2 = (float)UnityEngine.Random.Range(1, 4);
+                float num2 = (float)UnityEngine.Random.Range(1, 5);
                 if (num2 == 1f)
                 {
                     this.Smash1.Play();
@@ -194,7 +194,7 @@ public class Pyramids : MonoBehaviour
             base.Invoke("HideSprite3", 1.5f);
             if (GameControl.MutePlaySound == 0f)
             {
-                float num3 = (float)UnityEngine.Random.Range(1, 4);
+                float num3 = (float)UnityEngine.Random.Range(1, 5);
                 if (num3 == 1f)
                 {
                     this.Smash1.Play();

@@ -16,7 +16,7 @@ public class test : MonoBehaviour {
 	void OnCollisionEnter(Collision collisionInfo){
 		if (collisionInfo.collider.tag == "ball") {
 			GameObject Type3 = Instantiate (SmashTallBar, transform.position, transform.rotation) as GameObject;
-			SmashTallBar.transform.position = new Vector3 (	InstantiateChanger, round.transform.position.y, round.transform.position.z );
+			Type3.transform.position = new Vector3 (	InstantiateChanger, round.transform.position.y, round.transform.position.z );
 			Type3.transform.parent = round.transform;
 			Destroy (gameObject, 0f);
 		}
