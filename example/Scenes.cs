@@ -180,8 +180,8 @@ public static class Scenes
         var checkPoint = Make("CheckPoint", new Vector3(0, 0, 150));
         Add<BoxCollider>(checkPoint);
         var check = Add<CheckPoints>(checkPoint);
-        check.door1 = Door("Door1", "door1", -1);
-        check.door2 = Door("Door2", "door2", 1);
+        check.door1 = Door("Door1", "door1", 1);
+        check.door2 = Door("Door2", "door2", -1);
         check.CheckDone = Make("CheckDone", active: false);
         check.CheckProgress = Make("CheckProgress", new Vector3(0, 3, 150), tag: "CheckProgress");
         Add<BoxCollider>(check.CheckProgress);
