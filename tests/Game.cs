@@ -3,6 +3,7 @@
  * from the game's state at process start with what it prints captured.
  */
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -21,6 +22,8 @@ public static class Game
     /// <summary>A fresh start at the Menu; the saved data stays when newData is false.</summary>
     public static void Start(bool newData = true)
     {
+        if (GameControl.control != null)
+            Object.Destroy(GameControl.control.gameObject);
         GameControl.control = null;
         GameControl.HighScore = GameControl.DistanceChecker = GameControl.currentAmount = 0;
         GameControl.HighestScore = GameControl.CurrentScore = GameControl.MutePlaySound = GameControl.DistCheck = 0;
@@ -64,4 +67,16 @@ public static class Game
     public static bool Shows(string name) => GameObject.Find(name) != null;
 
     public static string Printed() => Output.ToString();
+
+    public static Transform Camera => GameObject.Find("MainCamera").transform;
+
+    public static int Count(string name) => Engine.Objects.Count(g => g.name == name);
+
+    public static void Throw()
+    {
+        Engine.Tap(640, 360);
+        Run(1);
+    }
+
+    public static float Saved() => new BinaryReader(File.OpenRead(Application.persistentDataPath + "/PlayerInfo.dat")).ReadSingle();
 }
