@@ -34,8 +34,9 @@ public static class Game
         ShootBall.Ballcount = ShootBall.Objectbroken = 0;
         Menu.SoundTurn = false;
         Time.timeScale = 1;
+        Application.persistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "game-tests")).FullName;
         if (newData)
-            Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+            File.Delete(Application.persistentDataPath + "/PlayerInfo.dat");
         Output = new StringWriter();
         System.Console.SetOut(Output);
         Engine.Load("Menu");
@@ -78,5 +79,5 @@ public static class Game
         Run(1);
     }
 
-    public static float Saved() => new BinaryReader(File.OpenRead(Application.persistentDataPath + "/PlayerInfo.dat")).ReadSingle();
+    public static float Saved() => System.BitConverter.ToSingle(File.ReadAllBytes(Application.persistentDataPath + "/PlayerInfo.dat"));
 }
