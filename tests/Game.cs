@@ -43,14 +43,13 @@ public static class Game
     }
 
     /// <summary>A fresh start, then Play and one frame of level "1"; with a level name, that level loads next.</summary>
-    public static ShootBall Level(string name = "1")
+    public static void Level(string name = "1")
     {
         Start();
         Press("Play");
         if (name != "1")
             Application.LoadLevel(name);
         Run(1);
-        return GameObject.Find("MainCamera").GetComponent<ShootBall>();
     }
 
     public static void Run(int frames)
