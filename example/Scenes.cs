@@ -2,7 +2,6 @@
  * The game's scenes, built in code the way the scene files lay them out: "Menu", and the levels
  * "1", "2" and "3", which share one layout. Sprites and materials are blank placeholders with names.
  */
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -48,7 +47,8 @@ public static class Scenes
         menu.StartPlay = startPlay;
         menu.StartGame = Sound("StartGame");
         menu.Click2 = Sound("Click2");
-        menu.PlayB = Button("Play", null).gameObject;
+        var play = Button("Play", null);
+        menu.PlayB = play.gameObject;
         var sound = Button("Sound", null);
         sound.gameObject.SetActive(false);
         var soundManeger = Add<SoundManeger>(sound.gameObject);
@@ -60,7 +60,7 @@ public static class Scenes
         menu.SoundStat = sound.gameObject;
         menu.MenuHighestScore = Add<Text>(Make("MenuHighestScore")).transform;
         menu.SpacePoints = Make("SpacePoints", active: false);
-        menu.PlayB.GetComponent<Button>().onClick.AddListener(menu.playnow);
+        play.onClick.AddListener(menu.playnow);
         Button("More", null).onClick.AddListener(menu.more);
         Button("Options", null).onClick.AddListener(menu.options);
         sound.onClick.AddListener(soundManeger.SoundState);
@@ -118,20 +118,8 @@ public static class Scenes
         ball.TimeDestroy = 3;
         ball.SphereDetecter = detecter;
         ball.BallCollider = Add<SphereCollider>(shoot.ball);
-        var loseBalls = new List<GameObject>();
-        for (var i = 1; i <= 6; i++)
-        {
-            var lose = Engine.Prefab(Make("loseball" + i));
-            Add<Rigidbody>(lose);
-            Add<LoseBallDestroyer>(lose).TimeDestroy = 2;
-            loseBalls.Add(lose);
-        }
-        shoot.ball1 = loseBalls[0];
-        shoot.ball2 = loseBalls[1];
-        shoot.ball3 = loseBalls[2];
-        shoot.ball4 = loseBalls[3];
-        shoot.ball5 = loseBalls[4];
-        shoot.ball6 = loseBalls[5];
+        (shoot.ball1, shoot.ball2, shoot.ball3) = (LoseBall(1), LoseBall(2), LoseBall(3));
+        (shoot.ball4, shoot.ball5, shoot.ball6) = (LoseBall(4), LoseBall(5), LoseBall(6));
 
         var smash = new[] { Sound("Smash1"), Sound("Smash2"), Sound("Smash3"), Sound("Smash4") };
         var upgrade = Sound("UpgradePower");
@@ -220,13 +208,21 @@ public static class Scenes
         Add<LineRenderer>(Make("Beam", new Vector3(0, 1, 140), laser.gameObject));
         var glass = Make("Glass", new Vector3(0, 0, 160));
         Add<Renderer>(glass).enabled = false;
-        Add<Visibilty>(glass).material = new Material { name = "Glass" };
-        glass.GetComponent<Visibilty>().ForMoments = Add<BoxCollider>(glass);
+        var visibilty = Add<Visibilty>(glass);
+        (visibilty.material, visibilty.ForMoments) = (new Material { name = "Glass" }, Add<BoxCollider>(glass));
         var glass2 = Make("Glass2", new Vector3(0, 0, 170));
         Add<Renderer>(glass2).enabled = false;
         Add<BoxCollider>(glass2);
         Add<Visibilty2>(glass2).material = new Material { name = "Glass" };
         Add<BoxCollider>(Make("Background", new Vector3(0, 0, 180), tag: "Background"));
+    }
+
+    static GameObject LoseBall(int number)
+    {
+        var lose = Engine.Prefab(Make("loseball" + number));
+        Add<Rigidbody>(lose);
+        Add<LoseBallDestroyer>(lose).TimeDestroy = 2;
+        return lose;
     }
 
     static Rigidbody Door(string name, string tag, float x)
