@@ -36,9 +36,10 @@ public class Pyramids : MonoBehaviour
             this.EarnBallSprite2.SetActive(true);
             // The sprite is placed at the PyramidPos marker object rather than at this pyramid.
             this.EarnBallSprite2.transform.position = new Vector3(this.PyramidPos.transform.position.x, this.PyramidPos.transform.position.y, this.PyramidPos.transform.position.z);
-            // A zero delay still defers removal to the end of the frame, so the rest of this
-            // method keeps running.
-            UnityEngine.Object.Destroy(base.gameObject, 0f);
+            // The pyramid leaves play at once but is removed only after the sprite hides, as a
+            // destroyed behaviour's Invoke never runs.
+            base.gameObject.SetActive(false);
+            UnityEngine.Object.Destroy(base.gameObject, 2f);
             base.Invoke("HideSprite2", 1.5f);
             if (GameControl.MutePlaySound == 0f)
             {
@@ -112,9 +113,8 @@ public class Pyramids : MonoBehaviour
         // rises by two.
         if (collisionInfo.collider.tag == "ball" && ShootBall.Ballcount == 1f)
         {
-            // A second removal request; the first block has already asked for removal at the end
-            // of the frame.
-            UnityEngine.Object.Destroy(base.gameObject, 0.1f);
+            // A second removal request, as late as the first block's, so HideSprite3 still runs.
+            UnityEngine.Object.Destroy(base.gameObject, 2f);
             GameControl.BallsChecker += 3f;
             ShootBall.Objectbroken++;
             this.EarnBallSprite3.SetActive(true);
@@ -186,7 +186,7 @@ public class Pyramids : MonoBehaviour
         // Ballcount 2 gets the same three-ball bonus as Ballcount 1.
         if (collisionInfo.collider.tag == "ball" && ShootBall.Ballcount == 2f)
         {
-            UnityEngine.Object.Destroy(base.gameObject, 0.1f);
+            UnityEngine.Object.Destroy(base.gameObject, 2f);
             GameControl.BallsChecker += 3f;
             ShootBall.Objectbroken++;
             this.EarnBallSprite3.SetActive(true);
