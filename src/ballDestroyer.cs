@@ -18,7 +18,9 @@ public class ballDestroyer : MonoBehaviour {
 	void OnCollisionEnter(Collision collisionInfo){
 		if (collisionInfo.collider.tag == "Box") {
 			Instantiate(SphereDetecter , transform.position , transform.rotation);
-			Destroy (gameObject, 0f);
+			// Out of play now, removed after TagChecker below has run.
+			gameObject.SetActive (false);
+			Destroy (gameObject, 3f);
 		}
 		if (collisionInfo.collider.tag != "Pyramid" && ShootBall.Ballcount >=0) {
 										
@@ -29,7 +31,8 @@ public class ballDestroyer : MonoBehaviour {
 
 
 		if (collisionInfo.collider.tag == "CheckProgress") {
-			Destroy (gameObject, 0f);
+			gameObject.SetActive (false);
+			Destroy (gameObject, 3f);
 		}
 
 		if (collisionInfo.collider.tag == "speeder") {
@@ -76,6 +79,7 @@ public class ballDestroyer : MonoBehaviour {
 		if (ShootBall.BallPower == 11) {
 			ShootBall.BallPower -= 11f;
 			GameControl.currentAmount -= 62.8f;
+			ShootBall.Ballcount = -1;
 		}
 		if (ShootBall.BallPower == 13) {
 			ShootBall.BallPower -= 13f;
