@@ -379,10 +379,9 @@ public class ShootBall : MonoBehaviour {
 	
 	void GameEnded()
 	{
-		AdmobVNTIS_Interstitial._showInterstitialImmediately();
-
 		if (!GameHasEnded)
 		{
+			AdmobVNTIS_Interstitial._showInterstitialImmediately();
 			GameOver.Play();
 			GameMusic.Stop();
 			
