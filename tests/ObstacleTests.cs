@@ -26,6 +26,10 @@ public class ObstacleTests
         Game.Run(1);
         Assert.False(Game.Shows("Pyramid"));
         Assert.Same(GameObject.Find("Holders").transform, GameObject.Find("SmashedPyramid(Clone)").transform.parent);
+        Game.Run(120);
+        Assert.False(Game.Shows("EarnBall2"));
+        Assert.False(Game.Shows("EarnBall3"));
+        Assert.Equal(0, Game.Count("Pyramid"));
     }
 
     [Fact]
@@ -51,17 +55,19 @@ public class ObstacleTests
         }
     }
 
-    [Fact]
-    public void BallHittingAnythingButAPyramidResetsThePowerLater()
+    [Theory]
+    [InlineData(5, 25)]
+    [InlineData(11, 62.8f)]
+    public void BallHittingAnythingButAPyramidResetsThePowerLater(float power, float amount)
     {
         Game.Level();
-        ShootBall.BallPower = 5;
-        GameControl.currentAmount = 25;
+        ShootBall.BallPower = power;
+        GameControl.currentAmount = amount;
         ShootBall.Ballcount = 1;
         Game.Throw();
         Game.Hit("ball(Clone)", "TallBar");
         Game.Run(170);
-        Assert.Equal(5, ShootBall.BallPower);
+        Assert.Equal(power, ShootBall.BallPower);
         Game.Run(6);
         Assert.Equal(1, ShootBall.BallPower);
         Assert.Equal(0, GameControl.currentAmount);
@@ -80,11 +86,16 @@ public class ObstacleTests
         Assert.True(ball.enabled);
         Game.Run(170);
         Assert.Equal(0, Game.Count("ball(Clone)"));
+        ShootBall.BallPower = 3;
+        GameControl.currentAmount = 12.7f;
         Game.Throw();
         Game.Hit("ball(Clone)", "Box");
         Game.Run(1);
-        Assert.Equal(0, Game.Count("ball(Clone)"));
+        Assert.False(Game.Shows("ball(Clone)"));
         Assert.Equal(1, Game.Count("SphereDetecter(Clone)"));
+        Game.Run(181);
+        Assert.Equal(1, ShootBall.BallPower);
+        Assert.Equal(0, Game.Count("ball(Clone)"));
     }
 
     [Fact]
@@ -119,11 +130,13 @@ public class ObstacleTests
     {
         Game.Level();
         Game.Throw();
-        foreach (var (a, b) in new[] { ("MainCamera", "LeftRightBar"), ("ball(Clone)", "Pyramid") })
+        // The objects are kept, as a broken pyramid leaves play at once.
+        var pairs = new[] { (Game.Camera.gameObject, GameObject.Find("LeftRightBar")), (GameObject.Find("ball(Clone)"), GameObject.Find("Pyramid")) };
+        foreach (var (a, b) in pairs)
         {
             Game.Output.GetStringBuilder().Clear();
             for (var i = 0; i < 60; i++)
-                Game.Hit(a, b);
+                Engine.Collide(a, b);
             Assert.Contains("sound Smash4 play", Game.Printed());
         }
     }
