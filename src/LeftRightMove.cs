@@ -48,30 +48,30 @@ public class LeftRightMove : MonoBehaviour
     {
         if (collisionInfo.collider.tag == "ball")
         {
-            GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.SmashTallBar, base.transform.position, base.transform.rotation);
+            GameObject smashedBar = (GameObject)UnityEngine.Object.Instantiate(this.SmashTallBar, base.transform.position, base.transform.rotation);
             // The broken pieces are parented under holders, so they stay grouped there instead of
             // at the scene root.
-            gameObject.transform.parent = this.holders.transform;
+            smashedBar.transform.parent = this.holders.transform;
             UnityEngine.Object.Destroy(base.gameObject, 0f);
             ShootBall.Objectbroken++;
         }
         if (GameControl.MutePlaySound == 0f)
         {
             // Picks one of the smash clips at random for each collision.
-            float num = (float)UnityEngine.Random.Range(1, 5);
-            if (num == 1f)
+            float smashClip = UnityEngine.Random.Range(1, 5);
+            if (smashClip == 1f)
             {
                 this.Smash1.Play();
             }
-            if (num == 2f)
+            if (smashClip == 2f)
             {
                 this.Smash2.Play();
             }
-            if (num == 3f)
+            if (smashClip == 3f)
             {
                 this.Smash3.Play();
             }
-            if (num == 4f)
+            if (smashClip == 4f)
             {
                 this.Smash4.Play();
             }

@@ -28,8 +28,8 @@ public class Pyramids : MonoBehaviour
         {
             // The smashed prefab takes the pyramid's exact position and rotation and is grouped
             // under Holders.
-            GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.SmashedPyramid, base.transform.position, base.transform.rotation);
-            gameObject.transform.parent = this.Holders.transform;
+            GameObject smashedPyramid = (GameObject)UnityEngine.Object.Instantiate(this.SmashedPyramid, base.transform.position, base.transform.rotation);
+            smashedPyramid.transform.parent = this.Holders.transform;
             // Two extra balls for the basic break.
             GameControl.BallsChecker += 2f;
             ShootBall.Objectbroken++;
@@ -45,20 +45,20 @@ public class Pyramids : MonoBehaviour
             {
                 // The clip is chosen afresh in each block, so a hit with Ballcount 1 can play two
                 // different clips.
-                float num = (float)UnityEngine.Random.Range(1, 5);
-                if (num == 1f)
+                float smashClip = UnityEngine.Random.Range(1, 5);
+                if (smashClip == 1f)
                 {
                     this.Smash1.Play();
                 }
-                if (num == 2f)
+                if (smashClip == 2f)
                 {
                     this.Smash2.Play();
                 }
-                if (num == 3f)
+                if (smashClip == 3f)
                 {
                     this.Smash3.Play();
                 }
-                if (num == 4f)
+                if (smashClip == 4f)
                 {
                     this.Smash4.Play();
                 }
@@ -122,20 +122,20 @@ public class Pyramids : MonoBehaviour
             base.Invoke("HideSprite3", 1.5f);
             if (GameControl.MutePlaySound == 0f)
             {
-                float num2 = (float)UnityEngine.Random.Range(1, 5);
-                if (num2 == 1f)
+                float smashClip = UnityEngine.Random.Range(1, 5);
+                if (smashClip == 1f)
                 {
                     this.Smash1.Play();
                 }
-                if (num2 == 2f)
+                if (smashClip == 2f)
                 {
                     this.Smash2.Play();
                 }
-                if (num2 == 3f)
+                if (smashClip == 3f)
                 {
                     this.Smash3.Play();
                 }
-                if (num2 == 4f)
+                if (smashClip == 4f)
                 {
                     this.Smash4.Play();
                 }
@@ -194,20 +194,20 @@ public class Pyramids : MonoBehaviour
             base.Invoke("HideSprite3", 1.5f);
             if (GameControl.MutePlaySound == 0f)
             {
-                float num3 = (float)UnityEngine.Random.Range(1, 5);
-                if (num3 == 1f)
+                float smashClip = UnityEngine.Random.Range(1, 5);
+                if (smashClip == 1f)
                 {
                     this.Smash1.Play();
                 }
-                if (num3 == 2f)
+                if (smashClip == 2f)
                 {
                     this.Smash2.Play();
                 }
-                if (num3 == 3f)
+                if (smashClip == 3f)
                 {
                     this.Smash3.Play();
                 }
-                if (num3 == 4f)
+                if (smashClip == 4f)
                 {
                     this.Smash4.Play();
                 }

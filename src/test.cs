@@ -15,9 +15,9 @@ public class test : MonoBehaviour {
 	public AudioSource Smash4;
 	void OnCollisionEnter(Collision collisionInfo){
 		if (collisionInfo.collider.tag == "ball") {
-			GameObject Type3 = Instantiate (SmashTallBar, transform.position, transform.rotation) as GameObject;
-			Type3.transform.position = new Vector3 (	InstantiateChanger, round.transform.position.y, round.transform.position.z );
-			Type3.transform.parent = round.transform;
+			GameObject SmashedBar = Instantiate (SmashTallBar, transform.position, transform.rotation) as GameObject;
+			SmashedBar.transform.position = new Vector3 (	InstantiateChanger, round.transform.position.y, round.transform.position.z );
+			SmashedBar.transform.parent = round.transform;
 			Destroy (gameObject, 0f);
 		}
 		if (GameControl.MutePlaySound == 0) {
