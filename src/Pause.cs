@@ -18,8 +18,7 @@ public class Pause : MonoBehaviour
     private void Start()
     {
         this.canpause = true;
-        Button component = this.PauseGame.GetComponent<Button>();
-        component.onClick.AddListener(new UnityEngine.Events.UnityAction(this.PauseIt));
+        this.PauseGame.GetComponent<Button>().onClick.AddListener(this.PauseIt);
     }
 
     private void PauseIt()

@@ -77,26 +77,19 @@ public class ShootBall : MonoBehaviour {
 		GameMusic.Play();
 
 		canpause = true;
-		Button btn = PauseGaming.GetComponent<Button>();
-		btn.onClick.AddListener(PauseIt);
+		PauseGaming.GetComponent<Button>().onClick.AddListener(PauseIt);
 
-		Button btn1 = GameMenu.GetComponent<Button>();
-		btn1.onClick.AddListener(GoMenu);
+		GameMenu.GetComponent<Button>().onClick.AddListener(GoMenu);
 
-		Button btn2 = GameRestart.GetComponent<Button>();
-		btn2.onClick.AddListener(GoRestart);
+		GameRestart.GetComponent<Button>().onClick.AddListener(GoRestart);
 
-		Button btn3 = GameResume.GetComponent<Button>();
-		btn3.onClick.AddListener(GoResume);
+		GameResume.GetComponent<Button>().onClick.AddListener(GoResume);
 
-		Button btn4 = GameMenu2.GetComponent<Button>();
-		btn4.onClick.AddListener(GoMenu2);
+		GameMenu2.GetComponent<Button>().onClick.AddListener(GoMenu2);
 
-		Button btn5 = GameRestart2.GetComponent<Button>();
-		btn5.onClick.AddListener(GoRestart2);
+		GameRestart2.GetComponent<Button>().onClick.AddListener(GoRestart2);
 
-		Button btn6 = GameMenu3.GetComponent<Button>();
-		btn6.onClick.AddListener(GoMenu3);
+		GameMenu3.GetComponent<Button>().onClick.AddListener(GoMenu3);
 
 		if (Application.loadedLevelName =="1")
 		{
