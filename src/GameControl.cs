@@ -62,12 +62,12 @@ public class GameControl : MonoBehaviour
         {
             var fileStream = File.Open(Application.persistentDataPath + "/PlayerInfo.dat", FileMode.OpenOrCreate);
             var binaryReader = new BinaryReader(fileStream);
-            var PlayerData = new PlayerData();
+            var data = new PlayerData();
             // Reads the same four-byte float that Save wrote; a file shorter than four bytes makes
             // ReadSingle throw.
-            PlayerData.HighScore = binaryReader.ReadSingle();
+            data.HighScore = binaryReader.ReadSingle();
             fileStream.Close();
-            GameControl.HighScore = PlayerData.HighScore;
+            GameControl.HighScore = data.HighScore;
         }
     }
     
