@@ -68,9 +68,9 @@ public class ShootBall : MonoBehaviour {
 	{
 
 		// AdMob ads display code
-		AdmobVNTIS_Interstitial vntIADS = AdmobVNTIS_Interstitial._get ();
-		if (vntIADS != null) {
-			vntIADS.OnAdOpened += callThisMethodWhenAdOpened;
+		AdmobVNTIS_Interstitial interstitial = AdmobVNTIS_Interstitial._get ();
+		if (interstitial != null) {
+			interstitial.OnAdOpened += callThisMethodWhenAdOpened;
 		}
 
 		
