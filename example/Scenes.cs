@@ -24,23 +24,21 @@ public static class Scenes
         return g;
     }
 
-    static T Add<T>(GameObject g) where T : Component, new() => g.AddComponent<T>();
-
-    static AudioSource Sound(string name) => Add<AudioSource>(Make(name));
+    static AudioSource Sound(string name) => Make(name).AddComponent<AudioSource>();
 
     static Sprite Sprite(string name) => new Sprite { name = name };
 
     static Button Button(string name, GameObject parent)
     {
-        var b = Add<Button>(Make(name, default, parent));
-        Add<Image>(b.gameObject);
+        var b = Make(name, default, parent).AddComponent<Button>();
+        b.gameObject.AddComponent<Image>();
         return b;
     }
 
     static void Menu()
     {
-        Add<GameControl>(Make("GameControl"));
-        var menu = Add<Menu>(Make("Menu"));
+        Make("GameControl").AddComponent<GameControl>();
+        var menu = Make("Menu").AddComponent<Menu>();
         var click1 = Sound("Click1");
         var startPlay = Sound("StartPlay");
         menu.Click1 = click1;
@@ -51,14 +49,14 @@ public static class Scenes
         menu.PlayB = play.gameObject;
         var sound = Button("Sound", null);
         sound.gameObject.SetActive(false);
-        var soundManeger = Add<SoundManeger>(sound.gameObject);
+        var soundManeger = sound.gameObject.AddComponent<SoundManeger>();
         soundManeger.SoundOn = Sprite("SoundOn");
         soundManeger.SoundOff = Sprite("SoundOff");
         soundManeger.Click1 = click1;
         soundManeger.StartPlay = startPlay;
         sound.GetComponent<Image>().sprite = soundManeger.SoundOn;
         menu.SoundStat = sound.gameObject;
-        menu.MenuHighestScore = Add<Text>(Make("MenuHighestScore")).transform;
+        menu.MenuHighestScore = Make("MenuHighestScore").AddComponent<Text>().transform;
         menu.SpacePoints = Make("SpacePoints", active: false);
         play.onClick.AddListener(menu.playnow);
         Button("More", null).onClick.AddListener(menu.more);
@@ -69,24 +67,24 @@ public static class Scenes
     static void Level(string next)
     {
         var camera = Make("MainCamera", tag: "MainCamera");
-        Add<Camera>(camera);
-        var shoot = Add<ShootBall>(camera);
+        camera.AddComponent<Camera>();
+        var shoot = camera.AddComponent<ShootBall>();
         shoot.CameraDist = camera;
-        shoot.CameraRigid = Add<Rigidbody>(camera);
-        shoot.MainCamerabox = Add<BoxCollider>(camera);
-        var speed = Add<SpeedMovingControler>(camera);
+        shoot.CameraRigid = camera.AddComponent<Rigidbody>();
+        shoot.MainCamerabox = camera.AddComponent<BoxCollider>();
+        var speed = camera.AddComponent<SpeedMovingControler>();
         speed.IncreaseSpeed = 30;
         speed.DecreaseSpeed = 10;
         speed.MainCamerabox = shoot.MainCamerabox;
 
         shoot.Score = Make("Score");
-        shoot.DistChecker = Add<Text>(Make("Distance", default, shoot.Score)).transform;
-        shoot.BallChecker = Add<Text>(Make("Balls", default, shoot.Score)).transform;
-        shoot.Ball2x = Add<Image>(Make("Ball2x", default, shoot.Score)).transform;
-        shoot.CurrentScore = Add<Text>(Make("CurrentScore", default, shoot.Score)).transform;
-        shoot.HighScore = Add<Text>(Make("HighScore", default, shoot.Score)).transform;
-        shoot.BallsThrown = Add<Text>(Make("BallsThrown", default, shoot.Score)).transform;
-        shoot.ObjectsBrocken = Add<Text>(Make("ObjectsBrocken", default, shoot.Score)).transform;
+        shoot.DistChecker = Make("Distance", default, shoot.Score).AddComponent<Text>().transform;
+        shoot.BallChecker = Make("Balls", default, shoot.Score).AddComponent<Text>().transform;
+        shoot.Ball2x = Make("Ball2x", default, shoot.Score).AddComponent<Image>().transform;
+        shoot.CurrentScore = Make("CurrentScore", default, shoot.Score).AddComponent<Text>().transform;
+        shoot.HighScore = Make("HighScore", default, shoot.Score).AddComponent<Text>().transform;
+        shoot.BallsThrown = Make("BallsThrown", default, shoot.Score).AddComponent<Text>().transform;
+        shoot.ObjectsBrocken = Make("ObjectsBrocken", default, shoot.Score).AddComponent<Text>().transform;
         shoot.outofballs = Make("outofballs", active: false);
         shoot.PauseGamingButton = Make("PauseGamingButton");
         shoot.PauseGaming = Button("PauseGaming", shoot.PauseGamingButton);
@@ -110,14 +108,14 @@ public static class Scenes
         shoot.GameMusic = Sound("GameMusic");
 
         var detecter = Engine.Prefab(Make("SphereDetecter", tag: "sphere"));
-        Add<SphereCollider>(detecter);
-        Add<Destroyerall>(detecter).DieTime = 0.5f;
+        detecter.AddComponent<SphereCollider>();
+        detecter.AddComponent<Destroyerall>().DieTime = 0.5f;
         shoot.ball = Engine.Prefab(Make("ball", tag: "ball"));
-        Add<Rigidbody>(shoot.ball);
-        var ball = Add<ballDestroyer>(shoot.ball);
+        shoot.ball.AddComponent<Rigidbody>();
+        var ball = shoot.ball.AddComponent<ballDestroyer>();
         ball.TimeDestroy = 3;
         ball.SphereDetecter = detecter;
-        ball.BallCollider = Add<SphereCollider>(shoot.ball);
+        ball.BallCollider = shoot.ball.AddComponent<SphereCollider>();
         (shoot.ball1, shoot.ball2, shoot.ball3) = (LoseBall(1), LoseBall(2), LoseBall(3));
         (shoot.ball4, shoot.ball5, shoot.ball6) = (LoseBall(4), LoseBall(5), LoseBall(6));
 
@@ -126,13 +124,13 @@ public static class Scenes
         var holders = Make("Holders");
 
         var pyramid = Make("Pyramid", new Vector3(0, 0, 40), tag: "Pyramid");
-        Add<BoxCollider>(pyramid);
-        var pyramids = Add<Pyramids>(pyramid);
+        pyramid.AddComponent<BoxCollider>();
+        var pyramids = pyramid.AddComponent<Pyramids>();
         pyramids.PyramidPos = Make("PyramidPos", new Vector3(0, 2, 40));
         pyramids.SmashedPyramid = Engine.Prefab(Make("SmashedPyramid"));
-        var smashNow = Add<BoxCollider>(pyramids.SmashedPyramid);
+        var smashNow = pyramids.SmashedPyramid.AddComponent<BoxCollider>();
         smashNow.enabled = false;
-        Add<SmashPyramidScript>(pyramids.SmashedPyramid).SmashNow = smashNow;
+        pyramids.SmashedPyramid.AddComponent<SmashPyramidScript>().SmashNow = smashNow;
         pyramids.EarnBallSprite2 = Make("EarnBall2", active: false);
         pyramids.EarnBallSprite3 = Make("EarnBall3", active: false);
         pyramids.Holders = holders;
@@ -140,49 +138,49 @@ public static class Scenes
 
         var tallBar = Engine.Prefab(Make("SmashTallBar"));
         var leftRight = Make("LeftRightBar", new Vector3(0, 0, 60));
-        Add<BoxCollider>(leftRight);
-        var move = Add<LeftRightMove>(leftRight);
-        move.rb = Add<Rigidbody>(leftRight);
+        leftRight.AddComponent<BoxCollider>();
+        var move = leftRight.AddComponent<LeftRightMove>();
+        move.rb = leftRight.AddComponent<Rigidbody>();
         (move.V1, move.V2, move.SmashTallBar, move.holders) = (-3, 3, tallBar, holders);
         (move.Smash1, move.Smash2, move.Smash3, move.Smash4, move.UpgradePower) = (smash[0], smash[1], smash[2], smash[3], upgrade);
 
         var upDown = Make("UpDownBar", new Vector3(0, 2, 80));
-        Add<BoxCollider>(upDown);
-        var lift = Add<UpDownMove>(upDown);
-        lift.rb = Add<Rigidbody>(upDown);
+        upDown.AddComponent<BoxCollider>();
+        var lift = upDown.AddComponent<UpDownMove>();
+        lift.rb = upDown.AddComponent<Rigidbody>();
         (lift.V1, lift.V2, lift.Vbar, lift.Holders) = (0, 4, Engine.Prefab(Make("Vbar")), holders);
 
         var bar = Make("TallBar", new Vector3(0, 0, 100));
-        Add<BoxCollider>(bar);
-        var broken = Add<test>(bar);
+        bar.AddComponent<BoxCollider>();
+        var broken = bar.AddComponent<test>();
         (broken.InstantiateChanger, broken.SmashTallBar, broken.round) = (2, tallBar, Make("Round", new Vector3(0, 1, 100)));
         (broken.Smash1, broken.Smash2, broken.Smash3, broken.Smash4) = (smash[0], smash[1], smash[2], smash[3]);
 
-        Add<BoxCollider>(Make("Box", new Vector3(2, 0, 120), tag: "Box"));
+        Make("Box", new Vector3(2, 0, 120), tag: "Box").AddComponent<BoxCollider>();
         var smashBar = Make("SmashBar", new Vector3(0, 0, 130));
-        Add<BoxCollider>(smashBar);
-        var smashBox = Add<Rigidbody>(Make("SmashBox", new Vector3(0, 1, 130)));
+        smashBar.AddComponent<BoxCollider>();
+        var smashBox = Make("SmashBox", new Vector3(0, 1, 130)).AddComponent<Rigidbody>();
         smashBox.constraints = RigidbodyConstraints.FreezePositionZ;
-        Add<SmashBar>(smashBar).SmashBox = smashBox;
+        smashBar.AddComponent<SmashBar>().SmashBox = smashBox;
 
         var checkPoint = Make("CheckPoint", new Vector3(0, 0, 150));
-        Add<BoxCollider>(checkPoint);
-        var check = Add<CheckPoints>(checkPoint);
+        checkPoint.AddComponent<BoxCollider>();
+        var check = checkPoint.AddComponent<CheckPoints>();
         check.door1 = Door("Door1", "door1", 1);
         check.door2 = Door("Door2", "door2", -1);
         check.CheckDone = Make("CheckDone", active: false);
         check.CheckProgress = Make("CheckProgress", new Vector3(0, 3, 150), tag: "CheckProgress");
-        Add<BoxCollider>(check.CheckProgress);
+        check.CheckProgress.AddComponent<BoxCollider>();
         check.CheckedSound = Sound("CheckedSound");
 
         var goNext = Make("GoNextLevel", new Vector3(0, 0, 200));
-        Add<Image>(goNext);
-        Add<BoxCollider>(goNext);
-        var nextLevel = Add<GoNextLevel>(goNext);
+        goNext.AddComponent<Image>();
+        goNext.AddComponent<BoxCollider>();
+        var nextLevel = goNext.AddComponent<GoNextLevel>();
         (nextLevel.Background, nextLevel.ChangeLvl) = (Sprite("Background"), next);
-        Add<BoxCollider>(Make("EndOfLevel", new Vector3(0, 0, 210), tag: "nextlevel"));
+        Make("EndOfLevel", new Vector3(0, 0, 210), tag: "nextlevel").AddComponent<BoxCollider>();
 
-        var rate = Add<Rate>(shoot.levelDone);
+        var rate = shoot.levelDone.AddComponent<Rate>();
         rate.LevelDone = shoot.levelDone;
         rate.RatingNote = Make("RatingNote", active: false);
         Button("RateLable", shoot.levelDone).onClick.AddListener(rate.RateLable);
@@ -191,45 +189,45 @@ public static class Scenes
         Button("Back", rate.RatingNote).onClick.AddListener(rate.Back);
 
         var pause = Button("Pause", null);
-        var pauser = Add<Pause>(pause.gameObject);
+        var pauser = pause.gameObject.AddComponent<Pause>();
         (pauser.PauseGame, pauser.newSprite, pauser.newSprite1) = (pause, Sprite("Paused"), Sprite("Running"));
 
-        Add<BoxCollider>(Make("Speeder", new Vector3(0, 0, 20), tag: "speeder"));
-        Add<BoxCollider>(Make("Slower", new Vector3(0, 0, 30), tag: "slower"));
-        var pivot = Add<PivotRotate01>(Make("Pivot", new Vector3(3, 0, 50)));
+        Make("Speeder", new Vector3(0, 0, 20), tag: "speeder").AddComponent<BoxCollider>();
+        Make("Slower", new Vector3(0, 0, 30), tag: "slower").AddComponent<BoxCollider>();
+        var pivot = Make("Pivot", new Vector3(3, 0, 50)).AddComponent<PivotRotate01>();
         (pivot.HRotate, pivot.rot1, pivot.rot2) = (pivot.gameObject, 30, -30);
-        Add<Rotate>(Make("Spinner", new Vector3(-3, 0, 70)));
-        Add<trying>(Make("Orbiter", new Vector3(3, 0, 90))).Pivot = new Vector3(0, 0, 2);
+        Make("Spinner", new Vector3(-3, 0, 70)).AddComponent<Rotate>();
+        Make("Orbiter", new Vector3(3, 0, 90)).AddComponent<trying>().Pivot = new Vector3(0, 0, 2);
         var rectangle = Make("Rectangle", new Vector3(0, -2, 110));
-        var rise = Add<MoveUpDown>(rectangle);
-        (rise.CameraDistance, rise.Rectangle, rise.upf, rise.DistanceControler) = (camera, rectangle, Add<Rigidbody>(rectangle), 60);
-        var laser = Add<laserScript>(Make("Laser", new Vector3(0, 0, 140)));
+        var rise = rectangle.AddComponent<MoveUpDown>();
+        (rise.CameraDistance, rise.Rectangle, rise.upf, rise.DistanceControler) = (camera, rectangle, rectangle.AddComponent<Rigidbody>(), 60);
+        var laser = Make("Laser", new Vector3(0, 0, 140)).AddComponent<laserScript>();
         (laser.startPoint, laser.endPoint) = (Make("LaserStart", new Vector3(-4, 1, 140)).transform, Make("LaserEnd", new Vector3(4, 1, 140)).transform);
-        Add<LineRenderer>(Make("Beam", new Vector3(0, 1, 140), laser.gameObject));
+        Make("Beam", new Vector3(0, 1, 140), laser.gameObject).AddComponent<LineRenderer>();
         var glass = Make("Glass", new Vector3(0, 0, 160));
-        Add<Renderer>(glass).enabled = false;
-        var visibilty = Add<Visibilty>(glass);
-        (visibilty.material, visibilty.ForMoments) = (new Material { name = "Glass" }, Add<BoxCollider>(glass));
+        glass.AddComponent<Renderer>().enabled = false;
+        var visibilty = glass.AddComponent<Visibilty>();
+        (visibilty.material, visibilty.ForMoments) = (new Material { name = "Glass" }, glass.AddComponent<BoxCollider>());
         var glass2 = Make("Glass2", new Vector3(0, 0, 170));
-        Add<Renderer>(glass2).enabled = false;
-        Add<BoxCollider>(glass2);
-        Add<Visibilty2>(glass2).material = new Material { name = "Glass" };
-        Add<BoxCollider>(Make("Background", new Vector3(0, 0, 180), tag: "Background"));
+        glass2.AddComponent<Renderer>().enabled = false;
+        glass2.AddComponent<BoxCollider>();
+        glass2.AddComponent<Visibilty2>().material = new Material { name = "Glass" };
+        Make("Background", new Vector3(0, 0, 180), tag: "Background").AddComponent<BoxCollider>();
     }
 
     static GameObject LoseBall(int number)
     {
         var lose = Engine.Prefab(Make("loseball" + number));
-        Add<Rigidbody>(lose);
-        Add<LoseBallDestroyer>(lose).TimeDestroy = 2;
+        lose.AddComponent<Rigidbody>();
+        lose.AddComponent<LoseBallDestroyer>().TimeDestroy = 2;
         return lose;
     }
 
     static Rigidbody Door(string name, string tag, float x)
     {
         var door = Make(name, new Vector3(x, 0, 150), tag: tag);
-        Add<BoxCollider>(door);
-        var body = Add<Rigidbody>(door);
+        door.AddComponent<BoxCollider>();
+        var body = door.AddComponent<Rigidbody>();
         body.constraints = RigidbodyConstraints.FreezePositionZ;
         return body;
     }
